@@ -463,6 +463,8 @@ namespace German101
             {
                 numberofflashcards = 1000;
             }
+            else
+                numberofflashcards = 100;
             GamePadState lastState = currentState;
 
             if (showstart)
@@ -972,7 +974,7 @@ namespace German101
                     case 10:
                         if (menuoptions == 0)
                         {
-                            if (!hascleared)
+                            if (!hascleared || Guide.IsTrialMode)
                             {
                                 cleardata();
                                 wordlistmenu.getlist("all", numberofflashcards);
@@ -1640,7 +1642,7 @@ namespace German101
                     ismarked = masterwordlist.markword(wordindex);
                 }
 
-                if (gamestate == 6)
+                if ((gamestate == 6) && (displayword3.german != "null"))
                 {
                     masterwordlist.markwordwordlist(displayword3.index);
 
