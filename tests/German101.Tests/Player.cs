@@ -36,6 +36,12 @@ namespace German101.Tests
             }
         }
 
+        //true in the process that plays one game for a test
+        public static bool child
+        {
+            get { return playing != null; }
+        }
+
         //plays the job in a process of its own and fails with what failed there
         public static void Play(Action<Player> job)
         {
