@@ -346,9 +346,9 @@ namespace German101.Tests
                         Assert.Equal(2, play.Get<int>("questionoption"));
                         Assert.True(play.Get<bool>("vibrateon"));
                     })
-                    .Press(Keys.B, Keys.A)
-                    .Until(() => play.State == 2 && !play.Get<bool>("startforward"))
-                    .Press(Keys.Down, Keys.Down, Keys.Down, Keys.A, Keys.A)
+                    .Press(Keys.B)
+                    .StartQuiz()
+                    .Press(Keys.A)
                     .Then(() =>
                     {
                         Assert.Null(play.Get<Cue>("trackCue"));
@@ -451,9 +451,8 @@ namespace German101.Tests
                         Assert.True(File.Exists(save));
                         Assert.Equal(0m, play.Data.lifetimetotal);
                     })
+                    .StartQuiz()
                     .Press(Keys.A)
-                    .Until(() => play.State == 2 && !play.Get<bool>("startforward"))
-                    .Press(Keys.Down, Keys.Down, Keys.Down, Keys.A, Keys.A)
                     .Until(() => !play.Get<bool>("isanimating"))
                     .Press(() => answerkeys[play.Get<int>("rightanswer")])
                     .Press(Keys.Enter, Keys.Down, Keys.A)

@@ -134,7 +134,13 @@ namespace German101.Tests
 
         public Player ToQuiz()
         {
-            return ToMenu().Press(Keys.A).Until(() => State == 2 && !Get<bool>("startforward"))
+            return ToMenu().StartQuiz();
+        }
+
+        //from the menu with the arrow on Quiz: A, the fade into the quiz options, then Start
+        public Player StartQuiz()
+        {
+            return Press(Keys.A).Until(() => State == 2 && !Get<bool>("startforward"))
                 .Press(Keys.Down, Keys.Down, Keys.Down, Keys.A).Until(() => State == 3);
         }
 
