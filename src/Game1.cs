@@ -1143,6 +1143,8 @@ namespace German101
                                 SaveGame(storageDevice2);
                             }
                         }
+                        else
+                            operationPending = false;
                     }
                     arrowxy = chartpage.getarrow(gamestate);
                 }
@@ -2949,9 +2951,9 @@ namespace German101
                 stream.Close();
                 // Dispose the container, to commit changes.
                 container.Dispose();
-                operationPending = false;
                 hascleared = false;
             }
+            operationPending = false;
         }
 
         private void LoadGame(StorageDevice storageDevice)

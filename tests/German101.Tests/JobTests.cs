@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.GamerServices;
@@ -308,16 +309,25 @@ namespace German101.Tests
                     .Until(() => !play.Get<bool>("isanimating"))
                     .Press(() => answerkeys[play.Get<int>("rightanswer")])
                     .Press(Keys.Enter, Keys.Down, Keys.A)
+                    //after a Quit from pause, a mark in All and a second quiz's answer are kept
+                    .Press(Keys.Down, Keys.A, Keys.Down, Keys.Down, Keys.Down, Keys.Down, Keys.A, Keys.Down, Keys.Y, Keys.B, Keys.B)
+                    .StartQuiz()
+                    .Press(Keys.A)
+                    .Until(() => !play.Get<bool>("isanimating"))
+                    .Press(() => answerkeys[play.Get<int>("rightanswer")])
+                    .Press(Keys.Enter, Keys.Down, Keys.A)
                     //the last quota charted at 80 percent, as a saved game holds it
                     .Then(() => play.Data.chart[9] = 80)
                     .Press(Keys.Down, Keys.Down, Keys.A)
                     .Then(() =>
                     {
                         Assert.Equal(7, play.State);
-                        Assert.Equal(1m, play.Data.lifetimetotal);
-                        Assert.Equal(1m, play.Data.lifetimecorrect);
+                        Assert.Equal(2m, play.Data.lifetimetotal);
+                        Assert.Equal(2m, play.Data.lifetimecorrect);
                         Assert.Equal(0, play.Data.lifetimeincorrect);
                         Assert.Equal(20, play.Get<Chartpage>("chartpage").getgraphpoint(9));
+                        Assert.True(MasterWordList.wordlist[1].marked);
+                        Assert.Equal(2, MasterWordList.wordlist.Sum(word => word.score));
                     });
                 play.Run();
                 Assert.True(play.finished);
