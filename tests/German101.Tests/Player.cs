@@ -85,11 +85,14 @@ namespace German101.Tests
             game.Components.Add(this);
         }
 
-        //holds each key for a few frames, then waits past the game's 200 ms stick repeat
+        //each key goes down until the game's event pump has seen it, then up; the press is over when
+        //the pad has shown it to the game and let it go, however many Update calls a frame runs, and
+        //then it waits past the game's 200 ms stick repeat. A late frame runs several Update calls on
+        //one pump; the press ends that frame's catch-up, so the stick is seen once, not repeated
         public Player Press(params Keys[] keys)
         {
             foreach (Keys key in keys)
-                Down(key).Up(key);
+                Press(() => key);
             return this;
         }
 
@@ -97,21 +100,20 @@ namespace German101.Tests
         public Player Press(Func<Keys> choose)
         {
             Keys key = Keys.None;
-            steps.Enqueue(() => { key = choose(); push(keydown, key); wait = 4; });
-            steps.Enqueue(() => { push(keyup, key); wait = 14; });
-            return this;
+            return Then(() => push(keydown, key = choose())).Until(() => Keyboard.GetState().IsKeyDown(key))
+                .Then(() => push(keyup, key)).Until(() => onpad(key)).Then(Game.ResetElapsedTime)
+                .Until(() => !onpad(key)).Then(() => wait = 14);
         }
 
+        //held until the game has seen it on the pad
         public Player Down(Keys key)
         {
-            steps.Enqueue(() => { push(keydown, key); wait = 4; });
-            return this;
+            return Then(() => push(keydown, key)).Until(() => onpad(key));
         }
 
         public Player Up(Keys key)
         {
-            steps.Enqueue(() => { push(keyup, key); wait = 14; });
-            return this;
+            return Then(() => push(keyup, key)).Until(() => !onpad(key)).Then(() => wait = 14);
         }
 
         public Player Until(Func<bool> condition)
@@ -170,27 +172,33 @@ namespace German101.Tests
                 game.Run();
         }
 
+        //the steps go on in one Update call until one waits, so a wait starts in the frame that set it
         public override void Update(GameTime gameTime)
         {
-            if (until != null)
+            while (true)
             {
-                if (until())
+                if (until != null)
+                {
+                    if (!until())
+                    {
+                        if (++waited > 1200)
+                            throw new TimeoutException("the game did not get there in 20 s; gamestate " + State);
+                        return;
+                    }
                     until = null;
-                else if (++waited > 1200)
-                    throw new TimeoutException("the game did not get there in 20 s; gamestate " + State);
-                return;
-            }
-            if (wait > 0)
-            {
-                wait--;
-                return;
-            }
-            if (steps.Count > 0)
+                }
+                if (wait > 0)
+                {
+                    wait--;
+                    return;
+                }
+                if (steps.Count == 0)
+                {
+                    finished = true;
+                    Game.Exit();
+                    return;
+                }
                 steps.Dequeue()();
-            else
-            {
-                finished = true;
-                Game.Exit();
             }
         }
 
@@ -200,6 +208,33 @@ namespace German101.Tests
             BitConverter.GetBytes(type).CopyTo(sdlevent, 0);
             BitConverter.GetBytes(keycode(key)).CopyTo(sdlevent, 20);
             SDL_PushEvent(sdlevent);
+        }
+
+        //whether the pad shows the key's button, as the game read it in this Update call
+        static bool onpad(Keys key)
+        {
+            return GamePad.GetState(PlayerIndex.One).IsButtonDown(button(key));
+        }
+
+        //the button that the controller stand-in makes of the key
+        static Buttons button(Keys key)
+        {
+            switch (key)
+            {
+                case Keys.A: return Buttons.A;
+                case Keys.B: return Buttons.B;
+                case Keys.X: return Buttons.X;
+                case Keys.Y: return Buttons.Y;
+                case Keys.Enter: return Buttons.Start;
+                case Keys.Escape: return Buttons.Back;
+                case Keys.Space: return Buttons.RightTrigger;
+                case Keys.PageUp: return Buttons.LeftShoulder;
+                case Keys.PageDown: return Buttons.RightShoulder;
+                case Keys.Right: return Buttons.LeftThumbstickRight;
+                case Keys.Left: return Buttons.LeftThumbstickLeft;
+                case Keys.Down: return Buttons.LeftThumbstickDown;
+                default: return Buttons.LeftThumbstickUp;
+            }
         }
 
         //SDL's key codes: letters are lower-case characters, the arrows and pages scan codes | 1 << 30
