@@ -666,7 +666,7 @@ namespace German101
 
                 if (gamestate == 6)
                 {
-                    if (displaywordnum > 50)
+                    if (displaywordnum >= 50)
                     {
                         displaywordnum = displaywordnum - 50;
                         soundBank.PlayCue("cllick");
@@ -1223,7 +1223,7 @@ namespace German101
                     
                     if (trackCue != null && trackCue.IsPaused)
                         trackCue.Resume();
-                    else
+                    else if (musicon && (trackCue == null || trackCue.IsStopped))
                     {
                         trackCue = soundBank.GetCue("daydreaming");
                         trackCue.Play();
@@ -2916,7 +2916,7 @@ namespace German101
             if (deviceselected == false)
             {
                 StorageDevice device2 = Guide.EndShowStorageDeviceSelector(result);
-                deviceselected = true;
+                deviceselected = (device2 != null);
                 storageDevice2 = device2;
             }
             StorageDevice device = storageDevice2;
@@ -2928,6 +2928,7 @@ namespace German101
                 else if ((string)result.AsyncState == "loadRequest")
                     LoadGame(device);
             }
+            else operationPending = false;
         }
 
         void SaveGame(StorageDevice storageDevice)
@@ -2989,6 +2990,7 @@ namespace German101
                 container.Dispose();
                 hascleared = false;
             }
+            operationPending = false;
         }
 
         public struct GameData

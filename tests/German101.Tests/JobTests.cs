@@ -203,8 +203,21 @@ namespace German101.Tests
         {
             Player.Play(play =>
             {
+                Cue track = null;
                 play.ToQuiz()
-                    .Press(Keys.A, Keys.Enter)
+                    .Press(Keys.A)
+                    .Until(() => !play.Get<bool>("isanimating"))
+                    //a pause from Back leaves the music on, and Start goes on with that one track
+                    .Then(() => track = play.Get<Cue>("trackCue"))
+                    .Press(Keys.Escape)
+                    .Then(() => Assert.Equal(4, play.State))
+                    .Press(Keys.Enter)
+                    .Then(() =>
+                    {
+                        Assert.Equal(3, play.State);
+                        Assert.Same(track, play.Get<Cue>("trackCue"));
+                    })
+                    .Press(Keys.Enter)
                     .Then(() =>
                     {
                         Assert.Equal(4, play.State);
@@ -358,9 +371,11 @@ namespace German101.Tests
                     })
                     .Press(Keys.B)
                     .StartQuiz()
-                    .Press(Keys.A)
+                    //with the music off, neither the quiz nor a pause and its end starts the track
+                    .Press(Keys.A, Keys.Enter, Keys.Enter)
                     .Then(() =>
                     {
+                        Assert.Equal(3, play.State);
                         Assert.Null(play.Get<Cue>("trackCue"));
                         MasterWordList words = play.Get<MasterWordList>("masterwordlist");
                         Assert.Equal(words.getenglishword(play.Get<int>("wordindex")), play.Get<string>("question"));
