@@ -59,6 +59,9 @@ namespace German101.Tests
                     for (int button = 1; button <= 3; button++)
                         Assert.Equal(button == place ? 1 : 2, words.checkrightanswer(button));
                 }
+            //random: each card's question and answers are in the one language that its question drew
+            for (int card = 0; card < 20; card++)
+                Assert.Equal(words.nextword(1, 5, 2, 3) == "wir" ? "we" : "wir", words.nextword(3, 5, 2, 3));
             Assert.Equal(3, words.checkrightanswer(0));
         }
 

@@ -13,6 +13,7 @@ namespace German101
         private const int numberofflashcards = 1000;
         private int luckynumber;
         private int wronganswer1;
+        private int randomshow = 1;
 
         public void initilize()
         {
@@ -650,7 +651,7 @@ namespace German101
             wordlist[580].german = "das Handy";
 
             //city
-            wordlist[581].german = "der Stadt";
+            wordlist[581].german = "die Stadt";
             wordlist[582].german = "die Adresse";
             wordlist[583].german = "die Straße";
             wordlist[584].german = "die Post";
@@ -2321,7 +2322,7 @@ namespace German101
             int randomnumber;
             do
             {
-                randomnumber = getnewrandom(0, numberofflashcards - 1);
+                randomnumber = getnewrandom(0, numberofflashcards);
             } while ((num == randomnumber) || (randomnumber == wronganswer1));
 
             wronganswer1 = randomnumber;
@@ -2401,7 +2402,10 @@ namespace German101
             }
             else if (show == 3)
             {
-                return nextword(word, num, rightanswer, getnewrandom(1, 3));
+                //one language a card: the question picks it, its answers keep it
+                if (word == 1)
+                    randomshow = getnewrandom(1, 3);
+                return nextword(word, num, rightanswer, randomshow);
             }
 
             return "";
