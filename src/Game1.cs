@@ -520,7 +520,7 @@ namespace German101
             {
                 if ((currentState.Triggers.Right > 0) && (menuoptions == 0))
                 {
-                    millisecondsperFrame = (float)(((1.0f - currentState.Triggers.Right) * 80.0f) + 20.0f);
+                    millisecondsperFrame = ((1.0f - currentState.Triggers.Right) * 80.0f) + 20.0f;
                 }
                 if (currentState.Triggers.Right == 0)
                 {
@@ -1710,7 +1710,7 @@ namespace German101
             {
                 correct++;
                 totalcards++;
-                percent = Math.Round(((decimal)correct / (totalcards) * 100), 0);
+                percent = Math.Round((correct / (totalcards) * 100), 0);
                 if (chart == "Yes")
                     dailyquota = dailyquota + 1;
 
@@ -1851,7 +1851,7 @@ namespace German101
             {
                 incorrect++;
                 totalcards++;
-                percent = Math.Round(((decimal)correct / (totalcards) * 100), 0);
+                percent = Math.Round((correct / (totalcards) * 100), 0);
 
                 gameData.lifetimeincorrect++;
 
@@ -2625,7 +2625,7 @@ namespace German101
                 int linepos = 0;
                 while(pointpos<9)
                 {
-                    linepos = (int)((432+50*pointpos));
+                    linepos = 432+50*pointpos;
                     spriteBatch.Draw(line, new Vector2(linepos, mypoint[pointpos].Y + 163), null, Color.Black, (float)(pointangle[pointpos]), new Vector2(0, 0), new Vector2((float)(Math.Sqrt(2500 + (Math.Pow(pointheight[pointpos], 2)))) / 2, 1), SpriteEffects.None, 0);
                     pointpos++;
                 }
@@ -2915,18 +2915,16 @@ namespace German101
         {
             if (deviceselected == false)
             {
-                StorageDevice device2 = Guide.EndShowStorageDeviceSelector(result);
-                deviceselected = (device2 != null);
-                storageDevice2 = device2;
+                storageDevice2 = Guide.EndShowStorageDeviceSelector(result);
+                deviceselected = (storageDevice2 != null);
             }
-            StorageDevice device = storageDevice2;
-            if (device != null)
+            if (storageDevice2 != null)
             {
                 operationPending = true;
                 if ((string)result.AsyncState == "saveRequest")
-                    SaveGame(device);
+                    SaveGame(storageDevice2);
                 else if ((string)result.AsyncState == "loadRequest")
-                    LoadGame(device);
+                    LoadGame(storageDevice2);
             }
             else operationPending = false;
         }

@@ -2341,9 +2341,7 @@ namespace German101
         //gets a new random number
         public int getnewrandom(int min, int max)
         {
-            Random rnd = new Random();
-            int num = rnd.Next(min, max);
-            return num;
+            return new Random().Next(min, max);
         }
 
         public string nextword(int word, int num, int rightanswer, int show)
