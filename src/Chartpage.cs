@@ -6,18 +6,18 @@ namespace German101
     {
         private int[] Y = new int[10];
 
-        public void settestvalues(int q, int w, int e, int r, int t, int y, int u, int i, int o, int p)
+        public void settestvalues(int y0, int y1, int y2, int y3, int y4, int y5, int y6, int y7, int y8, int y9)
         {
-            Y[0] = q;
-            Y[1] = w;
-            Y[2] = e;
-            Y[3] = r;
-            Y[4] = t;
-            Y[5] = y;
-            Y[6] = u;
-            Y[7] = i;
-            Y[8] = o;
-            Y[9] = p;
+            Y[0] = y0;
+            Y[1] = y1;
+            Y[2] = y2;
+            Y[3] = y3;
+            Y[4] = y4;
+            Y[5] = y5;
+            Y[6] = y6;
+            Y[7] = y7;
+            Y[8] = y8;
+            Y[9] = y9;
         }
 
         

@@ -94,7 +94,7 @@ namespace German101
 
 
         int gamestate = 0;
-        int thisistherandomnumber = 1;
+        int randomshow = 1;
         int iscorrect = 0;
         int rightanswer = 0;
         public int wordindex;
@@ -204,7 +204,7 @@ namespace German101
         int player = 1;
         bool checkplayer = true;
 
-        PlayerIndex playerplayer = PlayerIndex.One;
+        PlayerIndex playerindex = PlayerIndex.One;
 
         bool deviceselected = false;
         StorageDevice storageDevice2;
@@ -498,21 +498,21 @@ namespace German101
             if (player == 1)
             {
                 currentState = GamePad.GetState(PlayerIndex.One);
-                playerplayer = PlayerIndex.One;
+                playerindex = PlayerIndex.One;
             }
             else if (player == 2)
             {
                 currentState = GamePad.GetState(PlayerIndex.Two);
-                playerplayer = PlayerIndex.Two;
+                playerindex = PlayerIndex.Two;
             }
             else if (player == 3)
             {
-                currentState = GamePad.GetState(PlayerIndex.Three); playerplayer = PlayerIndex.Three;
+                currentState = GamePad.GetState(PlayerIndex.Three); playerindex = PlayerIndex.Three;
             }
             else if (player == 4)
             {
                 currentState = GamePad.GetState(PlayerIndex.Four);
-                playerplayer = PlayerIndex.Four;
+                playerindex = PlayerIndex.Four;
             }
 
 
@@ -862,7 +862,7 @@ namespace German101
                             wordindex = masterwordlist.getnewrandom(0, wordlist);
 
                             rightanswer = masterwordlist.getnewrandom(1, 4);
-                            thisistherandomnumber = masterwordlist.getnewrandom(1, 3);
+                            randomshow = masterwordlist.getnewrandom(1, 3);
 
 
                             if (questionoption < 3)
@@ -874,10 +874,10 @@ namespace German101
                             }
                             else
                             {
-                                question = masterwordlist.nextword(1, wordindex, rightanswer, thisistherandomnumber);
-                                answer1 = masterwordlist.nextword(2, wordindex, rightanswer, thisistherandomnumber);
-                                answer2 = masterwordlist.nextword(3, wordindex, rightanswer, thisistherandomnumber);
-                                answer3 = masterwordlist.nextword(4, wordindex, rightanswer, thisistherandomnumber);
+                                question = masterwordlist.nextword(1, wordindex, rightanswer, randomshow);
+                                answer1 = masterwordlist.nextword(2, wordindex, rightanswer, randomshow);
+                                answer2 = masterwordlist.nextword(3, wordindex, rightanswer, randomshow);
+                                answer3 = masterwordlist.nextword(4, wordindex, rightanswer, randomshow);
                             }
 
                             easyscore = masterwordlist.getscore(wordindex);
@@ -1235,7 +1235,7 @@ namespace German101
 
             timeFrame = timeFrame + gameTime.ElapsedGameTime.Milliseconds;
 
-            if ((GamePad.GetState(playerplayer).ThumbSticks.Left.Y > 0) && (!startforward)&&(!startbackup))
+            if ((GamePad.GetState(playerindex).ThumbSticks.Left.Y > 0) && (!startforward)&&(!startbackup))
             {
 
                 if (timeFrame >= millisecondsperFrame)
@@ -1334,7 +1334,7 @@ namespace German101
 
             }
 
-            if ((GamePad.GetState(playerplayer).ThumbSticks.Left.Y < 0) && (!startforward) && (!startbackup))
+            if ((GamePad.GetState(playerindex).ThumbSticks.Left.Y < 0) && (!startforward) && (!startbackup))
             {
 
                 if (timeFrame >= millisecondsperFrame)
@@ -1437,7 +1437,7 @@ namespace German101
 
 
 
-            if ((GamePad.GetState(playerplayer).ThumbSticks.Left.X < 0) && (!startforward) && (!startbackup))
+            if ((GamePad.GetState(playerindex).ThumbSticks.Left.X < 0) && (!startforward) && (!startbackup))
             {
                 if (timeFrame > millisecondsperFrame)
                 {
@@ -1521,7 +1521,7 @@ namespace German101
                 }
 
             }
-            if ((GamePad.GetState(playerplayer).ThumbSticks.Left.X > 0) && (!startforward) && (!startbackup))
+            if ((GamePad.GetState(playerindex).ThumbSticks.Left.X > 0) && (!startforward) && (!startbackup))
             {
                 if (timeFrame > millisecondsperFrame)
                 {
@@ -1627,9 +1627,9 @@ namespace German101
 
                 if (gamestate == 1 && Guide.IsTrialMode)
                 {
-                    if (CanPlayerBuyGame(playerplayer))
+                    if (CanPlayerBuyGame(playerindex))
                     {
-                        Guide.ShowMarketplace(playerplayer);
+                        Guide.ShowMarketplace(playerindex);
                     }
                     else
                     {
@@ -1652,9 +1652,9 @@ namespace German101
                 }
                 if (gamestate == 12)
                 {
-                    if (CanPlayerBuyGame(playerplayer))
+                    if (CanPlayerBuyGame(playerindex))
                     {
-                        Guide.ShowMarketplace(playerplayer);
+                        Guide.ShowMarketplace(playerindex);
                     }
                     else
                     {
@@ -1776,7 +1776,7 @@ namespace German101
                         currentFrame2.Y++;
                     }
                 }
-                thisistherandomnumber = masterwordlist.getnewrandom(1, 3);
+                randomshow = masterwordlist.getnewrandom(1, 3);
                 if (questionoption < 3)
                 {
                     question = masterwordlist.nextword(1, wordindex, rightanswer, questionoption);
@@ -1786,10 +1786,10 @@ namespace German101
                 }
                 else
                 {
-                    question = masterwordlist.nextword(1, wordindex, rightanswer, thisistherandomnumber);
-                    answer1 = masterwordlist.nextword(2, wordindex, rightanswer, thisistherandomnumber);
-                    answer2 = masterwordlist.nextword(3, wordindex, rightanswer, thisistherandomnumber);
-                    answer3 = masterwordlist.nextword(4, wordindex, rightanswer, thisistherandomnumber);
+                    question = masterwordlist.nextword(1, wordindex, rightanswer, randomshow);
+                    answer1 = masterwordlist.nextword(2, wordindex, rightanswer, randomshow);
+                    answer2 = masterwordlist.nextword(3, wordindex, rightanswer, randomshow);
+                    answer3 = masterwordlist.nextword(4, wordindex, rightanswer, randomshow);
                 }
                 easyscore = masterwordlist.getscore(wordindex);//EasyScore
                 ismarked = masterwordlist.getmarked(wordindex);
@@ -1872,7 +1872,7 @@ namespace German101
                 wordindex = masterwordlist.getnewrandom(0, wordlist);
                 rightanswer = masterwordlist.getnewrandom(1, 4);
                 right = 2;
-                thisistherandomnumber = masterwordlist.getnewrandom(1, 3);
+                randomshow = masterwordlist.getnewrandom(1, 3);
 
                 if (questionoption < 3)
                 {
@@ -1883,10 +1883,10 @@ namespace German101
                 }
                 else
                 {
-                    question = masterwordlist.nextword(1, wordindex, rightanswer, thisistherandomnumber);
-                    answer1 = masterwordlist.nextword(2, wordindex, rightanswer, thisistherandomnumber);
-                    answer2 = masterwordlist.nextword(3, wordindex, rightanswer, thisistherandomnumber);
-                    answer3 = masterwordlist.nextword(4, wordindex, rightanswer, thisistherandomnumber);
+                    question = masterwordlist.nextword(1, wordindex, rightanswer, randomshow);
+                    answer1 = masterwordlist.nextword(2, wordindex, rightanswer, randomshow);
+                    answer2 = masterwordlist.nextword(3, wordindex, rightanswer, randomshow);
+                    answer3 = masterwordlist.nextword(4, wordindex, rightanswer, randomshow);
                 }
 
                 easyscore = masterwordlist.getscore(wordindex);
@@ -1901,7 +1901,7 @@ namespace German101
 
                 if (vibrateon == true)
                 {
-                    GamePad.SetVibration(playerplayer, .5f, .5f);
+                    GamePad.SetVibration(playerindex, .5f, .5f);
                     setvibrate = true;
                     vibrate = 0;
 
@@ -1915,7 +1915,7 @@ namespace German101
                 if (vibrate > 500)
                 {
                     vibrate = 0;
-                    GamePad.SetVibration(playerplayer, 0, 0);
+                    GamePad.SetVibration(playerindex, 0, 0);
 
 
                 }
