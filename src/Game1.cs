@@ -2978,8 +2978,6 @@ namespace German101
 
                     // Close the file.
                     stream.Close();
-                    
-                    operationPending = false;
                 }
                 else
                 {
